@@ -4,7 +4,6 @@ namespace ServiciosJGExpediente.service
     using System.Xml;
     using System.Security.Cryptography;
     using System.Security.Cryptography.X509Certificates;
-    using System.IO;
     using Panel.JG.WSJGFirma;
     using System.Xml.Serialization;
 
@@ -63,10 +62,6 @@ namespace ServiciosJGExpediente.service
 
 
                 XmlNode nodoRespuesta = nodoBody.FirstChild.FirstChild.FirstChild.FirstChild;
-
-                MemoryStream memStream = new MemoryStream();
-                xmlSalida.Save(memStream);
-                StreamReader tw = new StreamReader(memStream);
 
                 XmlNodeReader xs = new XmlNodeReader(nodoRespuesta);
 
