@@ -70,13 +70,11 @@ namespace ServiciosJGExpediente.service
 
 
 
-                RespuestaConsultaInfoAAPP datosFirmaEntrada = new RespuestaConsultaInfoAAPP();
-
                 XmlSerializer mySerializer = new XmlSerializer(typeof(RespuestaConsultaInfoAAPP));
 
 
 
-                datosFirmaEntrada = (RespuestaConsultaInfoAAPP)mySerializer.Deserialize(xs);
+                RespuestaConsultaInfoAAPP datosFirmaEntrada = (RespuestaConsultaInfoAAPP)mySerializer.Deserialize(xs);
                 xs.Close();
 
 
@@ -116,13 +114,11 @@ namespace ServiciosJGExpediente.service
 
 
 
-                RespuestaConsultaInfoAAPP datosFirmaEntrada = new RespuestaConsultaInfoAAPP();
-
                 XmlSerializer mySerializer = new XmlSerializer(typeof(RespuestaConsultaInfoAAPP));
 
 
 
-                datosFirmaEntrada = (RespuestaConsultaInfoAAPP)mySerializer.Deserialize(xs);
+                RespuestaConsultaInfoAAPP datosFirmaEntrada = (RespuestaConsultaInfoAAPP)mySerializer.Deserialize(xs);
                 xs.Close();
 
 

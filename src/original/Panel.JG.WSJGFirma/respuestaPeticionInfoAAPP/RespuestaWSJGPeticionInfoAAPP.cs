@@ -67,13 +67,11 @@ namespace ServiciosJGExpediente.service
 
 
 
-                RespuestaPeticionInfoAAPP datosFirmaEntrada = new RespuestaPeticionInfoAAPP();
-
                 XmlSerializer mySerializer = new XmlSerializer(typeof(RespuestaPeticionInfoAAPP));
 
 
 
-                datosFirmaEntrada = (RespuestaPeticionInfoAAPP)mySerializer.Deserialize(xs);
+                RespuestaPeticionInfoAAPP datosFirmaEntrada = (RespuestaPeticionInfoAAPP)mySerializer.Deserialize(xs);
                 xs.Close();
 
 
